@@ -43,7 +43,7 @@ namespace Setup.Tests
             return (T)typeof(LANTEBEX_Setup).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        // Clicks the button and closes the message box it shows; returns the box's text, or null.
+        // Clicks the button and closes every message box it shows; returns the first box's text, or null.
         private static string Click(LANTEBEX_Setup form, string button)
         {
             string shown = null;
@@ -55,8 +55,7 @@ namespace Setup.Tests
                     var text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
-                        shown = (string)text.GetValue(open);
-                        timer.Stop();
+                        shown = shown ?? (string)text.GetValue(open);
                         open.Close();
                         return;
                     }
