@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 using SAPbobsCOM;
@@ -162,18 +163,18 @@ namespace Setup
 
 
                     
-                    // Matching is by substring, so an entry counts when CompanyDB + "-" appears
-                    // anywhere in it, not only at its start.
-                    if (DB.Contains(CompanyDB.Text + "-"))
+                    // An entry counts when it starts with CompanyDB + "-", so "DEMO" does not
+                    // match "XDEMO-...".
+                    if ((";" + DB).Contains(";" + CompanyDB.Text + "-"))
                     {
                         for (int i = 0; i < DB.Split(';').Length; i++)
                         {
-                            if (DB.Split(';')[i].Contains(CompanyDB.Text + "-"))
+                            if (DB.Split(';')[i].StartsWith(CompanyDB.Text + "-"))
                             {
-                                // Removes the entry text, then collapses the gap and trims the
-                                // ends: "A-x;B-y;C-z" becomes "A-x;;C-z" and then "A-x;C-z". The
-                                // loop breaks because DB has changed under its index.
-                                DB = DB.Replace(DB.Split(';')[i], "").Replace(";;", ";").Trim(';');
+                                // Drops the entry at index i only: "A-x;B-y;C-z" becomes
+                                // "A-x;C-z". The loop breaks because DB has changed under its
+                                // index.
+                                DB = string.Join(";", DB.Split(';').Where((entry, j) => j != i));
                                 SettingApp_write("DB", DB);
                                 // These keys must match the ones written on save, or stale values
                                 // remain.
@@ -208,6 +209,7 @@ namespace Setup
 
         private void button3_Click(object sender, EventArgs e)
         {
+            SAPbobsCOM.Company Com = null;
             try
             {
                 if (License.Text == "")
@@ -266,7 +268,7 @@ namespace Setup
                   
                 }
 
-                SAPbobsCOM.Company Com = new SAPbobsCOM.Company();
+                Com = new SAPbobsCOM.Company();
                 Com.Server = this.Server.Text;
                 Com.CompanyDB = this.CompanyDB.Text;
                 // The combo's list position plus one is cast to the DI API server type, so no
@@ -295,7 +297,7 @@ namespace Setup
 
 
                 
-                    if (DB.Contains(CompanyDB.Text + "-"))
+                    if ((";" + DB).Contains(";" + CompanyDB.Text + "-"))
                     {
                         string notzh;
                         // The flag is 1 when branches are enabled and 0 otherwise. "HANA" in the
@@ -314,9 +316,9 @@ namespace Setup
                         // There is no break, so every matching entry is replaced by the new one.
                         for (int i = 0; i < DB.Split(';').Length; i++)
                         {
-                            if (DB.Split(';')[i].Contains(CompanyDB.Text + "-"))
+                            if (DB.Split(';')[i].StartsWith(CompanyDB.Text + "-"))
                             {
-                                DB = DB.Replace(DB.Split(';')[i], notzh);
+                                DB = string.Join(";", DB.Split(';').Select((entry, j) => j == i ? notzh : entry));
                             }
                         }
                        
@@ -379,6 +381,14 @@ namespace Setup
 
                 
             }
+            finally
+            {
+                // Ends the DI API session, also when a later step has thrown.
+                if (Com != null && Com.Connected)
+                {
+                    Com.Disconnect();
+                }
+            }
         }
 
         private void SoftIDL_Click(object sender, EventArgs e)
@@ -399,7 +409,7 @@ namespace Setup
             {
                 foreach (var item in this.SettingApp_read("DB").Split(';'))
                 {
-                    if (item.Contains(CompanyDB.Text + "-"))
+                    if (item.StartsWith(CompanyDB.Text + "-"))
                     {
                         // Field 2 is the company and field 1 the display name. Without a break,
                         // the last matching entry wins.

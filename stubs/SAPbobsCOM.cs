@@ -43,6 +43,7 @@ namespace SAPbobsCOM
         public string UserName { get; set; } = "";
         public string Password { get; set; } = "";
         public string SLDServer { get; set; } = "";
+        public bool Connected { get; private set; }
 
         /// <summary>
         /// Returns 0 when Server, CompanyDB and UserName are filled in, otherwise -1 with the
@@ -55,7 +56,13 @@ namespace SAPbobsCOM
             if (string.IsNullOrEmpty(CompanyDB)) missing.Add("CompanyDB");
             if (string.IsNullOrEmpty(UserName)) missing.Add("UserName");
             lastError = missing.Count == 0 ? "" : "Missing " + string.Join(", ", missing);
-            return missing.Count == 0 ? 0 : -1;
+            Connected = missing.Count == 0;
+            return Connected ? 0 : -1;
+        }
+
+        public void Disconnect()
+        {
+            Connected = false;
         }
 
         public string GetLastErrorDescription()

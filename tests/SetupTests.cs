@@ -85,6 +85,8 @@ namespace Setup.Tests
         public void PickingACompanyFillsItsSettings()
         {
             var form = Open();
+            // A later entry whose code ends in the picked one must not win.
+            form.SettingApp_write("DB", "DEMO-Prod-Acme-1-HANA;XDEMO-Old-Zeta-0-SQL");
             Control<ComboBox>(form, "CompanyDB").SelectedIndex = 0;
             Assert.Equal("Acme", Control<TextBox>(form, "Company").Text);
             Assert.Equal("Prod", Control<TextBox>(form, "DBName").Text);
@@ -100,9 +102,11 @@ namespace Setup.Tests
         public void DeleteRemovesThePickedCompanyOnly()
         {
             var form = Open();
+            // An earlier entry whose code ends in the picked one, with the same fields, stays.
+            form.SettingApp_write("DB", "XDEMO-Prod-Acme-1-HANA;DEMO-Prod-Acme-1-HANA;TEST-Tst-Beta-0-SQL");
             Control<ComboBox>(form, "CompanyDB").SelectedIndex = 0;
             Assert.Equal("删除成功！", Click(form, "button2"));
-            Assert.Equal("TEST-Tst-Beta-0-SQL", form.SettingApp_read("DB"));
+            Assert.Equal("XDEMO-Prod-Acme-1-HANA;TEST-Tst-Beta-0-SQL", form.SettingApp_read("DB"));
             Assert.Equal("", form.SettingApp_read("DEMO_Server"));
             Assert.Equal("", form.SettingApp_read("DEMO_UserName"));
             Assert.DoesNotContain("DEMO_", File.ReadAllText(ConfigPath));
