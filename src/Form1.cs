@@ -299,26 +299,26 @@ namespace Setup
                 
                     if ((";" + DB).Contains(";" + CompanyDB.Text + "-"))
                     {
-                        string notzh;
+                        string companyEntry;
                         // The flag is 1 when branches are enabled and 0 otherwise. "HANA" in the
                         // server type text picks the HANA suffix over SQL.
                         if (Com.GetCompanyService().GetAdminInfo().EnableBranches == BoYesNoEnum.tYES)
                             if (DbServerType.Text.Contains("HANA"))
-                                notzh=((CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-1-HANA"));
+                                companyEntry = CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-1-HANA";
                             else
-                                notzh=((CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-1-SQL"));
+                                companyEntry = CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-1-SQL";
                             else
                             if (DbServerType.Text.Contains("HANA"))
-                                notzh=((CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-0-HANA"));
+                                companyEntry = CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-0-HANA";
                         else
-                                notzh=((CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-0-SQL"));
+                                companyEntry = CompanyDB.Text + "-" + DBName.Text + "-" + Company.Text + "-0-SQL";
 
                         // There is no break, so every matching entry is replaced by the new one.
                         for (int i = 0; i < DB.Split(';').Length; i++)
                         {
                             if (DB.Split(';')[i].StartsWith(CompanyDB.Text + "-"))
                             {
-                                DB = string.Join(";", DB.Split(';').Select((entry, j) => j == i ? notzh : entry));
+                                DB = string.Join(";", DB.Split(';').Select((entry, j) => j == i ? companyEntry : entry));
                             }
                         }
                        
